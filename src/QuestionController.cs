@@ -1,0 +1,43 @@
+using hiz_zennezo.Models;
+using System;
+using System.Linq;
+using System.Windows;
+
+namespace hiz_zennezo
+{
+    public class QuestionController
+    {
+        public static ZennezoContext _context;
+        public static void LoadQuestions(Preferences _gamePreferences)
+        {
+            Random r = new Random();
+            // AsEnumerable pulls every question row into memory, so the filter, including the
+            // GetWordOrExpressionLabel call, runs in C#; each row is then shuffled twice with the
+            // same Random.
+            var q = _context.Questions.AsEnumerable()
+                    .Where(x => x.unit_id == _gamePreferences.Unit && x.type == GetWordOrExpressionLabel(_gamePreferences.IsWord) && x.book_id == _gamePreferences.Book)
+                    .ToList().OrderBy(x => r.Next()).ToArray().OrderBy(x => r.Next())
+                    .ToArray();
+
+            foreach (Question question in q)
+            {
+                // Answers are read again in full for every question, so this query runs once per
+                // question.
+                var answers = _context.Answers.AsEnumerable().Where(x => x.question_id == question.question_id)
+                                .ToList();
+                question.Answers = answers;
+
+            }
+
+            _gamePreferences.Questions = q.ToList();
+        }
+        private static string GetWordOrExpressionLabel(bool IsWord)
+        {
+            // Expressions map to "E", words to "V".
+            if (!IsWord)
+                return "E";
+            return "V";
+        }
+
+    }
+}
