@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace hiz_zennezo
 {
@@ -28,6 +29,34 @@ namespace hiz_zennezo
         {
             get { return path; }
             set { path = value; }
+        }
+    }
+
+    /// <summary>
+    /// The avatar shown in the left menu; raises PropertyChanged so the bound image follows it.
+    /// </summary>
+    public class LeftMenuAvatar : INotifyPropertyChanged
+    {
+        private string name;
+        private string path;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; OnPropertyChanged(nameof(Name)); }
+        }
+
+        public string Path
+        {
+            get { return path; }
+            set { path = value; OnPropertyChanged(nameof(Path)); }
+        }
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Security.Policy;
 
 namespace hiz_zennezo
@@ -19,5 +20,28 @@ namespace hiz_zennezo
             Click,
             Timer,
         }
+
+        /// <summary>
+        /// Blank placeholder for the missing clips: one short silent PCM WAV, as Base64 text.
+        /// </summary>
+        private const string SilentWav =
+            "UklGRrQBAABXQVZFZm10IBAAAAABAAEAQB8AAEAfAAABAAgAZGF0YZABAACAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICAgICA";
+
+        /// <summary>
+        /// The Base64 WAV text of every cue; a property, so it is ready whichever part's field
+        /// initializers run first.
+        /// </summary>
+        private static Dictionary<SoundTypes, string> toBase64 => new Dictionary<SoundTypes, string>
+        {
+            {SoundTypes.Fail, SilentWav},
+            {SoundTypes.Correct, SilentWav},
+            {SoundTypes.Options, SilentWav},
+            {SoundTypes.Ready, SilentWav},
+            {SoundTypes.Go, SilentWav},
+            {SoundTypes.Congratulations, SilentWav},
+            {SoundTypes.TimeUp, SilentWav},
+            {SoundTypes.Click, SilentWav},
+            {SoundTypes.Timer, SilentWav},
+        };
     }
 }
