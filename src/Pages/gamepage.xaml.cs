@@ -241,8 +241,9 @@ public partial class GamePage
             this.ScoreLabel.Text = this._score.ToString();
         }
 
-        // The game moves on while _index is below Count-1. Otherwise the round ends.
-        if (this._index < this._preferences.Questions.Count-1)
+        // _index counts the questions shown so far, so the game moves on while it is below Count.
+        // Otherwise the last question has been answered and the round ends.
+        if (this._index < this._preferences.Questions.Count)
         {
             await GetNextQuestion();
         }
