@@ -165,11 +165,10 @@ namespace hiz_zennezo.Pages
                     return;
                 }
 
-                // Throws if no grade is selected; the exception is caught below and only written
-                // to the event log.
+                // Throws if no grade is selected; the exception is caught below, where the start
+                // controls come back and it is written to the event log.
                 var grade = (Grade) GradesComboBox.SelectedValue;
-                // Overwrites the grade_id stored by GradesComboBox_OnSelectionChanged with the
-                // Grade's grade value.
+                // The same grade value that GradesComboBox_OnSelectionChanged stored.
                 _gamePreferences.Grade = grade.grade;
                 // Runs after the player's choice-count pick, so the loaded questions always use
                 // four choices whatever button was pressed.
@@ -178,11 +177,22 @@ namespace hiz_zennezo.Pages
                 // Questions must be loaded before SelectAvatarPage is built from the same
                 // preferences object.
                 QuestionController.LoadQuestions(_gamePreferences);
+                // With no unit, or none of its questions for this book and type, the game page
+                // would fail on its first question.
+                if (_gamePreferences.Questions.Count == 0)
+                {
+                    throw new InvalidOperationException("No questions for the chosen unit, book and type.");
+                }
+
                 ((MainWindow) Application.Current.MainWindow).MainFrame.Content = null;
                 ((MainWindow) Application.Current.MainWindow).MainFrame.Content = new SelectAvatarPage(_gamePreferences);
             }
             catch (Exception ex)
             {
+                // The preview handler has already shown Finish, so the start controls come back.
+                FinishGameButton.Visibility = Visibility.Hidden;
+                NewGameButton.Visibility = Visibility.Visible;
+
                 // Only the stack trace is written, under source "HIZIKY" with event id 101 and
                 // category 1; writing needs the source to exist or rights to create it.
                 using (EventLog eventLog = new EventLog("Application"))
@@ -215,7 +225,7 @@ namespace hiz_zennezo.Pages
                 QuestionController._context.Units.Where(x =>
                     x.grade_id == selectedgrades.grade_id);
 
-            _gamePreferences.Grade = selectedgrades.grade_id;
+            _gamePreferences.Grade = selectedgrades.grade;
             UnitsComboBox.ItemsSource = FilteredUnits;
         }
 
@@ -257,8 +267,9 @@ namespace hiz_zennezo.Pages
             }
 
             _gamePreferences.Unit = selectedUnit.unit_id;
+            // A new unit resets the book choice to the default book 1, which the check below uses.
+            _gamePreferences.Book = 1;
             
-            // Checked with the default book 1, because a new unit resets the book choice.
             if (HasExpression(_gamePreferences.Grade, selectedUnit.unit_id))
             {
                 SelectExpressionButton.Visibility = Visibility.Visible;
@@ -333,7 +344,7 @@ namespace hiz_zennezo.Pages
 
         /// <summary>
         /// Preview handler runs before PlayButton_OnClick, so the Finish button shows even if that
-        /// click then returns or fails.
+        /// click then returns; a failed click hides it again.
         /// </summary>
         private void PlayButton_OnPreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
