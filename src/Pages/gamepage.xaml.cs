@@ -192,13 +192,16 @@ public partial class GamePage
 
     /// <summary>
     /// The one-second delay leaves the right and wrong colours visible before the next question
-    /// replaces them.
+    /// replaces them. A pause during the delay keeps the answers locked until resuming.
     /// </summary>
     public async Task GetNextQuestion()
     {
         await Task.Delay(1000);
         this.NextQuestion();
-        this.EnableButtons();
+        if (!this._timerPause)
+        {
+            this.EnableButtons();
+        }
     }
 
     private async void ChoiceA_OnClick(object sender, RoutedEventArgs e)
