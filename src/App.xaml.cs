@@ -1,5 +1,4 @@
 using System.Windows;
-using hiz_zennezo.Models;
 
 namespace hiz_zennezo
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Input;
 using hiz_zennezo.Models;
 using hiz_zennezo.Pages;
-using hiz_zennezo.Properties;
 
 namespace hiz_zennezo
 {

@@ -1,10 +1,4 @@
 using System.Collections.Generic;
-using System.Security.Authentication.ExtendedProtection;
-using System.Web.Script.Serialization;
-using System.Windows;
-using hiz_zennezo.Data;
-using hiz_zennezo.Models;
-using hiz_zennezo.Properties;
 
 namespace hiz_zennezo
 {

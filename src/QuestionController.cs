@@ -1,7 +1,6 @@
 using hiz_zennezo.Models;
 using System;
 using System.Linq;
-using System.Windows;
 
 namespace hiz_zennezo
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Security.Policy;
 
 namespace hiz_zennezo
 {

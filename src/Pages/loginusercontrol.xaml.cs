@@ -1,5 +1,3 @@
-using System.Windows.Controls;
-
 namespace hiz_zennezo.Pages;
 
 public partial class LoginUserControl
