@@ -7,18 +7,18 @@ namespace hiz_zennezo
     public class QuestionController
     {
         public static ZennezoContext _context;
-        public static void LoadQuestions(Preferences _gamePreferences)
+        public static void LoadQuestions(Preferences gamePreferences)
         {
             Random r = new Random();
             // AsEnumerable pulls every question row into memory, so the filter, including the
             // GetWordOrExpressionLabel call, runs in C#; each row is then shuffled twice with the
             // same Random.
-            var q = _context.Questions.AsEnumerable()
-                    .Where(x => x.unit_id == _gamePreferences.Unit && x.type == GetWordOrExpressionLabel(_gamePreferences.IsWord) && x.book_id == _gamePreferences.Book)
+            var questions = _context.Questions.AsEnumerable()
+                    .Where(x => x.unit_id == gamePreferences.Unit && x.type == GetWordOrExpressionLabel(gamePreferences.IsWord) && x.book_id == gamePreferences.Book)
                     .ToList().OrderBy(x => r.Next()).ToArray().OrderBy(x => r.Next())
                     .ToArray();
 
-            foreach (Question question in q)
+            foreach (Question question in questions)
             {
                 // Answers are read again in full for every question, so this query runs once per
                 // question.
@@ -28,12 +28,12 @@ namespace hiz_zennezo
 
             }
 
-            _gamePreferences.Questions = q.ToList();
+            gamePreferences.Questions = questions.ToList();
         }
-        private static string GetWordOrExpressionLabel(bool IsWord)
+        private static string GetWordOrExpressionLabel(bool isWord)
         {
             // Expressions map to "E", words to "V".
-            if (!IsWord)
+            if (!isWord)
                 return "E";
             return "V";
         }

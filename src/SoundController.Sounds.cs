@@ -30,7 +30,7 @@ namespace hiz_zennezo
         /// The Base64 WAV text of every cue; a property, so it is ready whichever part's field
         /// initializers run first.
         /// </summary>
-        private static Dictionary<SoundTypes, string> toBase64 => new Dictionary<SoundTypes, string>
+        private static Dictionary<SoundTypes, string> base64Sounds => new Dictionary<SoundTypes, string>
         {
             {SoundTypes.Fail, SilentWav},
             {SoundTypes.Correct, SilentWav},

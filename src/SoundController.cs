@@ -11,7 +11,7 @@ namespace hiz_zennezo
         /// Each value must be Base64 text of a WAV clip; Load decodes it with
         /// Convert.FromBase64String and throws FormatException on invalid input.
         /// </summary>
-        private static Dictionary<SoundTypes, string> soundsDictionary = toBase64;
+        private static Dictionary<SoundTypes, string> soundsDictionary = base64Sounds;
 
         private static Dictionary<SoundTypes, MediaPlayer> soundPlayers = new Dictionary<SoundTypes, MediaPlayer>();
 

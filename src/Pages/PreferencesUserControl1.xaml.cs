@@ -216,16 +216,16 @@ namespace hiz_zennezo.Pages
             // SelectedValue is null when the selection is cleared, so the filter lambda throws
             // when it first runs.
             var selectedValue = GradesComboBox.SelectedValue;
-            var selectedgrades = (Grade) selectedValue;
+            var selectedGrade = (Grade) selectedValue;
 
             // The query is deferred and runs against the context each time the combo box
             // enumerates it.
-            var FilteredUnits =
+            var filteredUnits =
                 QuestionController._context.Units.Where(x =>
-                    x.grade_id == selectedgrades.grade_id);
+                    x.grade_id == selectedGrade.grade_id);
 
-            _gamePreferences.Grade = selectedgrades.grade;
-            UnitsComboBox.ItemsSource = FilteredUnits;
+            _gamePreferences.Grade = selectedGrade.grade;
+            UnitsComboBox.ItemsSource = filteredUnits;
         }
 
         /// <summary>

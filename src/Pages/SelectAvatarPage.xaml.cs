@@ -187,11 +187,11 @@ namespace hiz_zennezo.Pages
         private void EventSetter_OnHandler(object sender, MouseEventArgs e)
         {
             SoundController.Play(SoundController.SoundTypes.Click);
-            var listBox = sender as ListViewItem;
+            var listViewItem = sender as ListViewItem;
 
-            if (listBox != null)
+            if (listViewItem != null)
             {
-                var avatar = (Avatar)listBox.DataContext;
+                var avatar = (Avatar)listViewItem.DataContext;
                 _gamePreferences.Avatar = avatar;
                 PreferencesUserControl1.ChangeLeftMenuAvatar(_gamePreferences.Avatar);
             }

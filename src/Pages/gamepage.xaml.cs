@@ -21,7 +21,7 @@ public partial class GamePage
     /// <summary>
     /// Plays the timer sound once per second, only after fewer than 11 seconds remain.
     /// </summary>
-    private readonly DispatcherTimer _anotherTimer = new DispatcherTimer();
+    private readonly DispatcherTimer _beepTimer = new DispatcherTimer();
     /// <summary>
     /// Shared by every GamePage instance, so the leaderboard keeps entries across rounds and
     /// players.
@@ -29,7 +29,7 @@ public partial class GamePage
     public static ObservableCollection<ScoreBoardItem> ScoreList = new ObservableCollection<ScoreBoardItem>();
     private readonly Preferences _preferences;
     private readonly Random _random = new Random();
-    private bool _anotherTimerRunning = false;
+    private bool _beepTimerRunning = false;
     private int _index;
     private TimeSpan _duration;
     private int _correctAnswer;
@@ -47,7 +47,7 @@ public partial class GamePage
     public void Destruct()
     {
         this._dispatcherTimer.Stop();
-        this._anotherTimer.Stop();
+        this._beepTimer.Stop();
     }
 
     private void GamePage_OnLoaded(object sender, RoutedEventArgs e)
@@ -75,8 +75,8 @@ public partial class GamePage
         this._dispatcherTimer.Interval = TimeSpan.FromMilliseconds(1);
         this._dispatcherTimer.Start();
 
-        this._anotherTimer.Interval = TimeSpan.FromMilliseconds(1000);
-        this._anotherTimer.Tick += this.AnotherTimerTick;
+        this._beepTimer.Interval = TimeSpan.FromMilliseconds(1000);
+        this._beepTimer.Tick += this.BeepTimerTick;
     }
 
     /// <summary>
@@ -167,22 +167,22 @@ public partial class GamePage
 
 
         // The flag makes sure the beep timer is started only once.
-        if (this._duration.TotalSeconds < 11 && this._anotherTimerRunning == false)
+        if (this._duration.TotalSeconds < 11 && this._beepTimerRunning == false)
         {
-            this._anotherTimerRunning = true;
-            this._anotherTimer.Start();
+            this._beepTimerRunning = true;
+            this._beepTimer.Start();
         }
 
         if (this._duration.TotalSeconds <= 0)
 
         {
-            this._anotherTimer.Stop();
-            this._anotherTimerRunning = false;
+            this._beepTimer.Stop();
+            this._beepTimerRunning = false;
             EndGame();
         }
     }
 
-    private void AnotherTimerTick(object sender, EventArgs e)
+    private void BeepTimerTick(object sender, EventArgs e)
     {
         SoundController.Play(SoundController.SoundTypes.Timer);
     }
@@ -257,7 +257,7 @@ public partial class GamePage
     {
         // Both timers are stopped first, so no further tick can call EndGame again.
         this._dispatcherTimer.Stop();
-        this._anotherTimer.Stop();
+        this._beepTimer.Stop();
         var avatar = this._preferences.Avatar;
         // The returned collection replaces the static list. The old list has also gained the new
         // entry.
@@ -268,7 +268,7 @@ public partial class GamePage
         
         // Carries the counts and preferences to the results page, so a replay can reuse the same
         // preferences.
-        var e = new EndGame
+        var endGame = new EndGame
         {
             CorrectAnswer = this._correctAnswer,
             WrongAnswer = this._wrongAnswer,
@@ -276,7 +276,7 @@ public partial class GamePage
             Preferences = this._preferences
         };
 
-        ((MainWindow)Application.Current.MainWindow).MainFrame.Content = new LoginPage(e);
+        ((MainWindow)Application.Current.MainWindow).MainFrame.Content = new LoginPage(endGame);
     }
 
     /// <summary>
@@ -372,9 +372,9 @@ public partial class GamePage
         // Resuming restarts the beep timer only if it was already running before the pause.
         if (_timerPause)
         {
-            if (this._anotherTimerRunning)
+            if (this._beepTimerRunning)
             {
-               this._anotherTimer.Start();
+               this._beepTimer.Start();
             }
             this.EnableButtons();
             
@@ -386,9 +386,9 @@ public partial class GamePage
         }
         else
         {
-            if (this._anotherTimerRunning)
+            if (this._beepTimerRunning)
             {
-                this._anotherTimer.Stop();
+                this._beepTimer.Stop();
             }
 
             // Answers stay locked while paused so the clock cannot be bypassed.
