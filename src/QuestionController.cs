@@ -10,10 +10,9 @@ namespace hiz_zennezo
         public static void LoadQuestions(Preferences gamePreferences)
         {
             Random r = new Random();
-            // AsEnumerable pulls every question row into memory, so the filter, including the
-            // GetWordOrExpressionLabel call, runs in C#; each row is then shuffled twice with the
-            // same Random.
-            var questions = _context.Questions.AsEnumerable()
+            // The filter, including the GetWordOrExpressionLabel call, runs for every loaded
+            // question; the matches are then shuffled twice with the same Random.
+            var questions = _context.Questions
                     .Where(x => x.unit_id == gamePreferences.Unit && x.type == GetWordOrExpressionLabel(gamePreferences.IsWord) && x.book_id == gamePreferences.Book)
                     .ToList().OrderBy(x => r.Next()).ToArray().OrderBy(x => r.Next())
                     .ToArray();
@@ -22,7 +21,7 @@ namespace hiz_zennezo
             {
                 // Answers are read again in full for every question, so this query runs once per
                 // question.
-                var answers = _context.Answers.AsEnumerable().Where(x => x.question_id == question.question_id)
+                var answers = _context.Answers.Where(x => x.question_id == question.question_id)
                                 .ToList();
                 question.Answers = answers;
 

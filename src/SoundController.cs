@@ -18,9 +18,8 @@ namespace hiz_zennezo
 
         public static void CreateBasePath()
         {
-            Path.GetTempPath();
             // Load writes into this folder, so it must exist before Load runs.
-            Directory.CreateDirectory(Path.GetTempPath() + @"zennezo\");
+            Directory.CreateDirectory(GetBasePath());
         }
         private static string GetBasePath()
         {
@@ -37,10 +36,9 @@ namespace hiz_zennezo
             foreach (var item in soundsDictionary)
             {
                 var path = GetPath(item.Key.ToString());
-                var x = Convert.FromBase64String(item.Value);
-                File.WriteAllBytes(GetPath(item.Key.ToString()), bytes: x);
+                File.WriteAllBytes(path, Convert.FromBase64String(item.Value));
                 MediaPlayer mp = new MediaPlayer();
-                mp.Open(new Uri(GetPath(item.Key.ToString()), UriKind.Absolute));
+                mp.Open(new Uri(path, UriKind.Absolute));
                 // Dictionary.Add throws on a repeated key, so Load must run only once per process.
                 soundPlayers.Add(item.Key, mp);
             }

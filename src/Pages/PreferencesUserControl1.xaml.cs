@@ -215,8 +215,7 @@ namespace hiz_zennezo.Pages
         {
             // SelectedValue is null when the selection is cleared, so the filter lambda throws
             // when it first runs.
-            var selectedValue = GradesComboBox.SelectedValue;
-            var selectedGrade = (Grade) selectedValue;
+            var selectedGrade = (Grade) GradesComboBox.SelectedValue;
 
             // The query is deferred and runs against the context each time the combo box
             // enumerates it.
@@ -257,8 +256,7 @@ namespace hiz_zennezo.Pages
         /// </summary>
         private void UnitsComboBox_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var unit = UnitsComboBox.SelectedValue;
-            var selectedUnit = (Unit) unit;
+            var selectedUnit = (Unit) UnitsComboBox.SelectedValue;
 
             if (selectedUnit == null)
             {

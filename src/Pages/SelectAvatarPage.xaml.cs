@@ -52,7 +52,7 @@ namespace hiz_zennezo.Pages
             PreferencesUserControl1.ChangeLeftMenuAvatar(new Avatar
             {
                 Name = "TALLEVIA",
-                Path = "/hiz_zennezo;component/Resources/foto.png"
+                Path = GetAvatarPath("foto.png")
             });
         }
 
@@ -191,14 +191,13 @@ namespace hiz_zennezo.Pages
 
             if (listViewItem != null)
             {
-                var avatar = (Avatar)listViewItem.DataContext;
-                _gamePreferences.Avatar = avatar;
+                _gamePreferences.Avatar = (Avatar)listViewItem.DataContext;
                 PreferencesUserControl1.ChangeLeftMenuAvatar(_gamePreferences.Avatar);
             }
         }
 
         /// <summary>
-        /// PlaySync blocks until the sound ends, and only then the page switches to the game.
+        /// Plays the start cue, then switches the page to the game.
         /// </summary>
         private void StartGameButton_OnPreviewMouseDown(object sender, MouseButtonEventArgs e)
         {

@@ -85,10 +85,9 @@ public partial class GamePage
     /// </summary>
     public T[] Shuffle<T>(T[] array)
     {
-        Random random = this._random;
         for (int i = array.Length; i > 1; i--)
         {
-            int result = random.Next(i);
+            int result = this._random.Next(i);
             T val = array[result];
             array[result] = array[i - 1];
             array[i - 1] = val;
@@ -211,8 +210,7 @@ public partial class GamePage
 
         if (dataContext.is_right_answer == 1)
         {
-            var style = (Style)Application.Current.Resources["RightAnswerButton"];
-            button.Style = style;
+            button.Style = (Style)Application.Current.Resources["RightAnswerButton"];
 
             this._correctAnswer++;
             this.CorrectAnswersLabel.DataContext = this._correctAnswer;
@@ -225,14 +223,11 @@ public partial class GamePage
         }
         else
         {
-            var errorStyle = (Style)Application.Current.Resources["WrongAnswerButton"];
-            button.Style = errorStyle;
+            button.Style = (Style)Application.Current.Resources["WrongAnswerButton"];
 
             // Highlights the right choice so the player can see it after a miss.
             var correctButton = this.GetCorrectButtonLinq();
-
-            var rightStyle = (Style)Application.Current.Resources["RightAnswerButton"];
-            correctButton.Style = rightStyle;
+            correctButton.Style = (Style)Application.Current.Resources["RightAnswerButton"];
 
             this._wrongAnswer++;
             this.WrongAnswersLabel.DataContext = this._wrongAnswer;

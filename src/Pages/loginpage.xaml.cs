@@ -24,7 +24,7 @@ public partial class LoginPage
         // Questions are reloaded because the next GamePage starts again at index 0.
         QuestionController.LoadQuestions(this._preferences);
         
-        // alredy existing
+        // The avatar's earlier entry leaves the leaderboard, as the replay scores it again.
         var itemToRemove = LeaderBoardPage._scoreBoardItems.FirstOrDefault(x => x.Name == _preferences.Avatar.Name);
 
         if (itemToRemove != null)
